@@ -49,8 +49,7 @@ public class ISnapshotFilter : IDisposable {
     // The pending native exception is checked only after the string is copied, and if one is
     // thrown the native buffer is not freed.
     if (ReaverDotNetPINVOKE.SWIGPendingException.Pending) throw ReaverDotNetPINVOKE.SWIGPendingException.Retrieve();
-    HandleRef globalRef = new HandleRef(null, ptr);
-    Common.CommonDotNet.DeleteArrayMemory(globalRef);
+    Common.CommonDotNet.DeleteArrayMemory(new HandleRef(null, ptr));
     return ret;
   }
 
@@ -58,8 +57,7 @@ public class ISnapshotFilter : IDisposable {
     IntPtr ptr = ReaverDotNetPINVOKE.ISnapshotFilter_basename(swigCPtr);
     string ret = Marshal.PtrToStringUni(ptr);
     if (ReaverDotNetPINVOKE.SWIGPendingException.Pending) throw ReaverDotNetPINVOKE.SWIGPendingException.Retrieve();
-    HandleRef globalRef = new HandleRef(null, ptr);
-    Common.CommonDotNet.DeleteArrayMemory(globalRef);
+    Common.CommonDotNet.DeleteArrayMemory(new HandleRef(null, ptr));
     return ret;
   }
 
