@@ -6,8 +6,8 @@ namespace reaver {
 public class ISnapshotFilter : IDisposable {
   private HandleRef swigCPtr;
   private bool swigCMemOwnBase;
-  private ISnapshotFilter.SwigDelegateISnapshotFilter_0 swigDelegate0;
-  private ISnapshotFilter.SwigDelegateISnapshotFilter_1 swigDelegate1;
+  private SwigDelegateISnapshotFilter_0 swigDelegate0;
+  private SwigDelegateISnapshotFilter_1 swigDelegate1;
 
   internal ISnapshotFilter(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwnBase = cMemoryOwn;
