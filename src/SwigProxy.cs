@@ -3,7 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The proxy part of the added types: an owned native object is deleted through the type's delete call.
+/// Base of the proxies: an owned native object is deleted through the type's delete call.
 /// </summary>
 public abstract class SwigProxy : IDisposable {
   internal HandleRef swigCPtr;
